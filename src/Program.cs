@@ -32,7 +32,7 @@ namespace TareaProgramada
             {
                 // File names resolve against the process working directory, not the executable
                 // folder, so the scheduler's start-in folder decides which files are deleted.
-                var fl = new FileInfo(path + "\\" + archivo.Nombre);
+                var fl = new FileInfo(path + Path.DirectorySeparatorChar + archivo.Nombre);
                 try
                 {
                     fl.Delete();
