@@ -10,11 +10,13 @@ sqlite3 INV.db "INSERT INTO LaboratoriosDescargados (Nombre, Fecha, Borrado) VAL
   ('viejo.pdf', datetime('now', 'localtime', '-31 minutes'), 0),
   ('nuevo.pdf', datetime('now', 'localtime', '-29 minutes'), 0),
   ('borrado.pdf', datetime('now', 'localtime', '-1 day'), 1),
-  (printf('%.300c', 'x'), datetime('now', 'localtime', '-1 day'), 0);"
+  (printf('%.300c', 'x'), datetime('now', 'localtime', '-1 day'), 0),
+  ('carpeta', datetime('now', 'localtime', '-1 day'), 0);"
 touch viejo.pdf nuevo.pdf borrado.pdf
+mkdir carpeta
 dotnet run --no-build --project "$src"
 test ! -e viejo.pdf
 test -e nuevo.pdf
 test -e borrado.pdf
-test "$(sqlite3 INV.db "SELECT group_concat(Borrado) FROM (SELECT Borrado FROM LaboratoriosDescargados ORDER BY Id)")" = 1,0,1,0
+test "$(sqlite3 INV.db "SELECT group_concat(Borrado) FROM (SELECT Borrado FROM LaboratoriosDescargados ORDER BY Id)")" = 1,0,1,0,0
 echo "1 passed, 0 failed"

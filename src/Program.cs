@@ -37,9 +37,9 @@ namespace TareaProgramada
                 {
                     fl.Delete();
                     // Borrado is set only after Delete returns; a file whose delete throws
-                    // IOException keeps its record unmarked, so the next run selects it again.
+                    // IOException or UnauthorizedAccessException keeps its record unmarked, so the next run selects it again.
                     archivo.Borrado = true;
-                }catch (IOException e)
+                }catch (Exception e) when (e is IOException || e is UnauthorizedAccessException)
                 {
                     Console.WriteLine(e.Message);
                 }
