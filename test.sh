@@ -19,4 +19,8 @@ test ! -e viejo.pdf
 test -e nuevo.pdf
 test -e borrado.pdf
 test "$(sqlite3 INV.db "SELECT group_concat(Borrado) FROM (SELECT Borrado FROM LaboratoriosDescargados ORDER BY Id)")" = 1,0,1,0,0
+sqlite3 INV.db "INSERT INTO LaboratoriosDescargados (Nombre, Fecha, Borrado) VALUES ('otro.pdf', datetime('now', 'localtime', '-1 day'), 0);
+  CREATE TRIGGER t BEFORE UPDATE ON LaboratoriosDescargados BEGIN SELECT RAISE(ABORT, 'sin guardar'); END;"
+touch otro.pdf
+dotnet run --no-build --project "$src" | grep "sin guardar"
 echo "1 passed, 0 failed"

@@ -51,9 +51,9 @@ namespace TareaProgramada
 
                 Console.WriteLine("Operación correcta gracias!!");
             }
-            catch
+            catch (Exception e)
             {
-
+                Console.WriteLine(e.GetBaseException().Message);
             }
         }
     }
